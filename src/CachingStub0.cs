@@ -26,7 +26,8 @@ internal static class CachingStub0
 
     /// <summary>
     /// Plain int[] tokens belong to the part type's module. Keyed entries ("0", "1", ...) each hold a
-    /// token and the assembly it belongs to, found by its "FullName"; its location and timestamp are not checked.
+    /// token and the assembly it belongs to, found by its "FullName"; its location and timestamp are
+    /// not checked.
     /// </summary>
     private static MemberInfo[] GetAccessors(Lazy<Type> partType, object accessors)
     {

@@ -20,7 +20,8 @@ internal static class StandardDictionaryGeneratorStub
     }
 
     /// <summary>
-    /// Same as CreateDictionary, but the dictionary refuses writes, so a cached entry stays as it was built.
+    /// Same as CreateDictionary, but the dictionary refuses writes, so a cached entry stays as it was
+    /// built.
     /// </summary>
     internal static IDictionary<string, object> CreateLazyReadOnlyDictionary(params object[] keysAndValues)
     {
