@@ -9,7 +9,7 @@ using System.Reflection;
 using Xunit;
 
 /// <summary>
-/// One test a job: the root key, a cached import list, and the importing member in both cached forms.
+/// The root key, a cached import list, and the importing member in both cached forms.
 /// </summary>
 public class ImportsTests
 {
